@@ -1,0 +1,586 @@
+using System;
+using System.Collections.Specialized;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using Prime;
+using System.Windows.Forms;
+
+namespace VELRANOR
+{
+    /// <summary>
+    /// Interaction logic for AnalysisWindow.xaml
+    /// </summary>
+    public partial class AnalysisWindow : NEWindow
+    {
+        public AnalysisWindow() : base()
+        {
+            InitializeComponent();
+            grid1.DataContext = this;
+
+            // Seeds every key the error checks and bindings read. Entries in INT/STR/STRA exist
+            // from the start, and TryGetValue lookups in the error checks succeed.
+            STR[CID.Analysis_Sub_nBk_G.ToString()] = null;
+            STR[CID.Analysis_Sub_DLFL_B2.ToString()] = null;
+
+            INT[CID.Analysis_SpecType.ToString()]   = 0;
+            INT[CID.Analysis_SpecFields.ToString()] = 0;
+
+            // -1 stands for no selection yet.
+            INT[CID.Analysis_ThermalStat.ToString()] = -1;
+            INT[CID.Analysis_ModalFreq.ToString()]   = -1;
+            STRA[CID.Analysis_ThermalStat_strArray.ToString()] = null;
+            STRA[CID.Analysis_ModalFreq_strArray.ToString()] = null;
+            STR[CID.Analysis_MMatreial_Path.ToString()] = null;
+            INT[CID.Analysis_Symmetry_Order_String.ToString()] = -1;
+
+            string anaTitle = "Analysis";
+            // "Analysis" is the fallback title and is kept when no translation is found.
+            TranslationUtility.GetTranslatedText2("PropertyPageText", "Analysis", "NewDefaultName", ref anaTitle);
+
+            Title = anaTitle;
+        }
+
+        private void NEWindow_Loaded(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void OnButtonClickBrowseMaterialPath(object sender, RoutedEventArgs e)
+        {
+            // Configure open file dialog box
+            Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
+            dlg.DefaultExt = ".nas"; // Default file extension
+            dlg.Filter = "Nastran Files (.nas)|*.nas"; // Filter files by extension
+
+            // Show open file dialog box
+            Nullable<bool> result = dlg.ShowDialog();
+
+            // Process open file dialog box results
+            if (result == true)
+            {
+                // Open document
+                string filename = dlg.FileName;
+                // This only sets the text box. The material path in STR is assumed to change
+                // through the text box binding, which in turn runs the path check.
+                moldflowMatPath.Text = filename;
+            }
+        }
+
+        private void Button_Click_Units(object sender, RoutedEventArgs e)
+        {
+            // Forwards the click to the host command handler through the shared in/out objects.
+            Fire_OnCommand((int)CID.PB_Units, m_objIn, ref m_objOut);
+        }
+
+        public override void DictUI_CollectionChanged(object sender, NotifyCollectionChangedAction notifyCollectionChangedAction,  string Key, object Value)
+        {
+            // Key arrives as a string. If it does not parse, cidKey is left at default(CID) and no
+            // branch below matches, so the change is ignored.
+            DT dt = GetUIDataType(sender);
+            CID cidKey;
+            System.Enum.TryParse<CID>(Key, out cidKey);
+            switch (dt)
+            {
+                case DT.INT:
+                    // A change of analysis type can show or hide both the material path and the
+                    // cyclic symmetry group, so both checks run again.
+                    if(cidKey == CID.Analysis_Type)
+                    {
+                        UpdateErrorForMatPath();
+                        UpdateErrorForCyclicSymmetry();
+                        break;
+                    }
+
+                    if(cidKey == CID.Analysis_CyclicSymmetry_Enable)
+                    {
+                        UpdateErrorForCyclicSymmetry();
+                        break;
+                    }
+
+                    if(cidKey == CID.Analysis_Symmetry_Order_String)
+                    {
+                        UpdateErrorForCyclicSymmetry();
+                        break;
+                    }
+
+                    if(cidKey == CID.Analysis_MoldFlow_Enable)
+                    {
+                        UpdateErrorForMatPath();
+                        break;
+                    }
+
+                    break;
+                case DT.STR:
+                    if (cidKey == CID.Analysis_Desc)
+                    {
+                        // The description is required for every analysis type; it is flagged when
+                        // it is null or empty.
+                        UpdateError(DT.STR, CID.Analysis_Desc, "Cannot be empty", string.IsNullOrEmpty(STR[CID.Analysis_Desc.ToString()]));
+                        break;
+                    }
+                    if (cidKey == CID.Analysis_MMatreial_Path)
+                    {
+                        UpdateErrorForMatPath();
+                        break;
+                    }
+                    break;
+                default:
+                    break;
+            }
+        }
+
+        private void UpdateErrorForCyclicSymmetry()
+        {
+            bool isError = false;
+
+            int anaIdType = 0;
+            if(false == INT.TryGetValue(CID.Analysis_Type.ToString(), out anaIdType))
+            {
+                return;
+            }
+                        
+            // TryGetValue has already filled anaIdType; reading it again gives the same value.
+            anaIdType = INT[CID.Analysis_Type.ToString()];
+            // These five type codes (6, 9, 10, 15, 21) are the ones whose cyclic symmetry controls
+            // ControlsVisibilityConverter collapses. A hidden field must never be flagged, so the
+            // error is cleared here. Keep this list the same as the
+            // Analysis_CyclicSymmetry_Pos_Comb case.
+            if (6 == GetCurAnalysisType(anaIdType) || 9
+                == GetCurAnalysisType(anaIdType) || 10 == GetCurAnalysisType(anaIdType)
+                || 21 == GetCurAnalysisType(anaIdType) || 15
+                == GetCurAnalysisType(anaIdType))
+            {
+                UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable  , "", false);
+            }
+            else
+            {
+
+                int iCyclicSymmetryEnable = 0;
+                if (INT.TryGetValue(CID.Analysis_CyclicSymmetry_Enable.ToString(), out iCyclicSymmetryEnable)
+                && iCyclicSymmetryEnable == 1)
+                {
+                    // The order is read from STRA, even though the constructor put -1 into INT
+                    // under the same key, and a change to that INT key also triggers this check.
+                    // With no STRA entry, a null entry or an empty list, the field counts as
+                    // empty.
+                    if (!STRA.TryGetValue(CID.Analysis_Symmetry_Order_String.ToString(), out ObservableCollection<string> valArray) ||
+                        (valArray == null || valArray.Count < 1))
+                    {
+                        // string.IsNullOrEmpty("") is always true, so this reports the error.
+                        isError = string.IsNullOrEmpty("");
+                        UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable, "Cannot be empty", isError);
+                    }
+                    else
+                    {
+                        UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable, "", false);
+                    }
+                }
+                else
+                {
+                    UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable, "", false);
+                }
+            }
+        }
+
+        private void UpdateErrorForMatPath()
+        {
+            bool isError = false;
+
+            int iAnaType = 0;
+            if (false == INT.TryGetValue(CID.Analysis_Type.ToString(), out iAnaType))
+            {
+                return;
+            }
+            iAnaType = INT[CID.Analysis_Type.ToString()];
+            // Only type 5 has the mold flow material path; it is the one type that shows the mold
+            // flow label. For every other type isError stays false and the call below clears the
+            // flag.
+            if (5 == GetCurAnalysisType(iAnaType))
+            {
+                int iMoldFlow_Enable = 0;
+                // If the enable flag or the path key has not been stored yet, the method returns
+                // without touching the flag, so it keeps its earlier state.
+                if (false == INT.TryGetValue(CID.Analysis_MoldFlow_Enable.ToString(), out iMoldFlow_Enable))
+                {
+                    return;
+                }
+                if (false == STR.TryGetValue(CID.Analysis_MMatreial_Path.ToString(), out string matPath))
+                {
+                    return;
+                }
+
+                if (iMoldFlow_Enable == 1)
+                {
+                    isError = string.IsNullOrEmpty(matPath);                  
+                }
+            }
+            // Runs for every analysis type, so switching away from type 5 clears a path error left
+            // over from before.
+            UpdateError(DT.STR, CID.Analysis_MMatreial_Path, "Cannot be empty", isError);
+        }
+
+        public static int GetCurAnalysisType(int iComboboxSelectionIdx)
+        {
+            // Maps a combobox position to an analysis type code; the result is always one of 0-21
+            // or -1. Example: index 6 gives 18 and index 19 gives 6, so the list order and the
+            // type codes differ. Positions 7/8, 16/17, 19/20 and 23/24 each pair with one type,
+            // and the divider rows have no code of their own.
+            int nAnalType = iComboboxSelectionIdx;
+            switch (iComboboxSelectionIdx)
+            {
+                case 0: nAnalType = 0;   break;
+                case 1: nAnalType = 1; break;
+                case 2: nAnalType = 2; break;
+                case 3: nAnalType = 3; break;
+                case 4: nAnalType = 4; break;
+                case 5: nAnalType = 5; break;
+                case 6: nAnalType = 18; break;
+                case 7: case 8: nAnalType = 8;   break;
+                case 9: nAnalType = 7; break;
+                case 10: nAnalType = 19; break;
+                case 11: nAnalType = 13; break;
+                case 12: nAnalType = 12; break;
+                case 13: nAnalType = 11; break;
+                case 14: nAnalType = 14; break;
+                case 15: nAnalType = 20; break;
+                case 16: case 17: nAnalType = 16; break;
+                case 18: nAnalType = 17; break;
+                case 19: case 20: nAnalType = 6; break;
+                case 21: nAnalType = 9; break;
+                case 22: nAnalType = 10; break;
+                case 23: case 24: nAnalType = 15; break;
+                case 25: nAnalType = 21; break;
+                // Any index past 25 yields -1, and -1 matches no type code in the checks below, so
+                // an unknown selection raises no error.
+                default: nAnalType = -1;  break;
+            }
+
+            return nAnalType;
+        }
+
+
+        private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+
+        }        
+
+        private void Button_Click(object sender, RoutedEventArgs e)
+        {
+            // The current nodal and elemental settings are passed into the dialog. They are
+            // written back only on OK, so Cancel leaves INT unchanged.
+            OutputControl outCtrl = new OutputControl(INT[CID.Analysis_Nodal.ToString()],
+                                                       INT[CID.Analysis_Elemental.ToString()]);
+            outCtrl.ShowDialog();
+            if (outCtrl.OK)
+            {
+                INT[CID.Analysis_Nodal.ToString()] = outCtrl.GetNodal();
+                INT[CID.Analysis_Elemental.ToString()] = outCtrl.GetElemental();
+            }
+        }
+    }
+
+    class ComboboxDisableConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            if (value == null)
+            {
+                return value;
+            }
+            // Items whose text contains "-----" are divider rows. The bound property gets true for
+            // those, and a null item passes through as null.
+            if (value.ToString().Contains("-----"))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+
+    [ValueConversion(typeof(Visibility), typeof(Visibility))]
+    public class NameMultiValueConverter : IMultiValueConverter
+    {
+        /// <summary>
+        /// Shows the shared row when at least one of the five bound controls is visible, and
+        /// collapses it only when all five are collapsed. Exactly five values are expected, each a
+        /// Visibility; otherwise a cast or index exception is thrown.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            Visibility comVis3 = (Visibility)values[0];
+            Visibility comVis4 = (Visibility)values[1];
+            Visibility comVis6 = (Visibility)values[2];
+            Visibility comVis7 = (Visibility)values[3];
+            Visibility comVis8 = (Visibility)values[4];
+            if (comVis3 == Visibility.Collapsed && comVis6 == Visibility.Collapsed
+                && comVis4 == Visibility.Collapsed && comVis7 == Visibility.Collapsed
+                && comVis8 == Visibility.Collapsed)
+                return Visibility.Collapsed;
+            else {
+                return Visibility.Visible;
+            }
+        }
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+
+    [ValueConversion(typeof(Int32), typeof(Visibility))]
+    class ControlsVisibilityConverter : IValueConverter
+    {
+        /// <summary>
+        /// value is the analysis type code (the output of AnalysisConverter.ConvertBack), not the
+        /// combobox position. parameter names the CID of the control being bound. If it is missing
+        /// or does not parse, the key stays PB_OK and falls through to the generic field rules.
+        /// </summary>
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            CID cidKey = CID.PB_OK;
+            if (parameter != null)
+            {
+                //first convert the key name to its enum value
+                System.Enum.TryParse<CID>((String)parameter, out cidKey);
+            }
+
+            // The Analysis_Sub_* controls get Visible for every type code.
+            Visibility optiPremAcceVis = Visibility.Visible;
+            // Throws if value is not a boxed int.
+            int comVal = (int)value;
+            if (2 == comVal || 18 == comVal)
+            {
+                optiPremAcceVis = Visibility.Visible;
+            }
+            switch ((int)cidKey)
+            {
+                case (int)CID.Analysis_Sub_DLFL: return optiPremAcceVis; 
+                case (int)CID.Analysis_Sub_ACDB: return optiPremAcceVis;
+                case (int)CID.Analysis_Sub_nBk_C: return optiPremAcceVis;
+                case (int)CID.Analysis_Sub_nBk_G: return optiPremAcceVis;
+                case (int)CID.Analysis_Sub_nBk_R: return optiPremAcceVis;
+                case (int)CID.Analysis_Sub_DLFL_B2: return optiPremAcceVis;
+                case (int)CID.Analysis_Sub_DelGrp: return (2 == comVal || 18 == comVal) ? Visibility.Visible : Visibility.Collapsed;
+                case (int)CID.Analysis_Type_Description:
+                    return 20 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                case (int)CID.Analysis_CyclicSymmetry_Pos_Comb:
+                    if (6 == comVal || 9 == comVal || 10 == comVal || 15 == comVal || 21 == comVal)
+                        return Visibility.Collapsed;
+                    else
+                        return Visibility.Visible;
+                case (int)CID.Analysis_Subcase_None_Declaration:
+                    return 21 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                case (int)CID.Analysis_ModalFreq_Line: 
+                    return 14 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                case (int)CID.Analysis_TD_Specfields:
+                    if (12 == comVal || 11 == comVal || 14 == comVal || 17 == comVal)
+                        return Visibility.Visible;
+                    else
+                        return Visibility.Collapsed;
+                case (int)CID.Analysis_MoldFlow_Enable_Label:
+                    if (5 == comVal)
+                        return Visibility.Visible;
+                    else
+                        return Visibility.Collapsed;
+                default:
+                    // Direction fields are shown only for type codes 5, 13, 18 and 19.
+                    optiPremAcceVis = Visibility.Collapsed;
+                    if (5 == comVal || 18 == comVal || 13 == comVal || 19 == comVal)
+                    {
+                        optiPremAcceVis = Visibility.Visible;
+                    }
+                    switch ((int)cidKey)
+                    {
+                        case (int)CID.Analysis_SMF_Line_DirectionO: return optiPremAcceVis;
+                        case (int)CID.Analysis_SMF_Line_DirectionX: return optiPremAcceVis;
+                        default:
+                            // The defaults apply to every type code not listed below, -1 included:
+                            // everything visible except res1 and label9.
+                            Visibility name1  = Visibility.Visible;
+                            Visibility label1 = Visibility.Visible;
+                            Visibility label3 = Visibility.Visible;
+                            Visibility name3  = Visibility.Visible;
+                            Visibility label4 = Visibility.Visible;
+                            Visibility name4  = Visibility.Visible;
+                            Visibility name5  = Visibility.Visible;
+                            Visibility label5 = Visibility.Visible;
+                            Visibility label6 = Visibility.Visible;
+                            Visibility label7 = Visibility.Visible;
+                            Visibility name7  = Visibility.Visible;
+                            Visibility res1   = Visibility.Collapsed;
+                            Visibility name8  = Visibility.Visible;
+                            Visibility label9 = Visibility.Collapsed;
+
+
+                            if (0 == comVal || 1 == comVal || 2 == comVal || 3 == comVal || 4 == comVal || 5 == comVal || 18 == comVal || 16 == comVal)
+                            {
+                                label5 = Visibility.Collapsed;
+                                label3 = Visibility.Collapsed;
+                                label1 = Visibility.Collapsed;
+                                if (5 == comVal || 18 == comVal)
+                                {
+                                    name7 = Visibility.Collapsed;
+                                }
+                            }
+                            else if (6 == comVal || 10 == comVal || 9 == comVal)
+                            {
+                                name5 = Visibility.Collapsed;
+                                name4 = Visibility.Collapsed;
+                                label4 = Visibility.Collapsed;
+                                label3 = Visibility.Collapsed;
+                                label1 = Visibility.Collapsed;
+                                name1 = Visibility.Collapsed;
+                                label6 = Visibility.Collapsed;
+                                name7 = Visibility.Collapsed;
+                                label7 = Visibility.Collapsed;
+                                name8 = Visibility.Collapsed;
+                            }
+                            else if (7 == comVal || 8 == comVal || 11 == comVal || 12 == comVal || 13 == comVal || 14 == comVal || 17 == comVal || 19 == comVal || 20 == comVal)
+                            {
+                                label5 = Visibility.Collapsed;
+                                name7 = Visibility.Collapsed;
+                                if (11 == comVal || 12 == comVal || 14 == comVal || 17 == comVal)
+                                {
+                                    res1 = Visibility.Visible;
+                                }
+                                if (11 == comVal || 12 == comVal || 14 == comVal || 17 == comVal || 20 == comVal)
+                                {
+                                    name5 = Visibility.Collapsed;
+                                }
+                            }
+                            else if (15 == comVal)
+                            {
+                                label5 = Visibility.Collapsed;
+                                name5 = Visibility.Collapsed;
+                                name4 = Visibility.Collapsed;
+                                name3 = Visibility.Collapsed;
+                                name7 = Visibility.Collapsed;
+                                label6 = Visibility.Collapsed;
+                                label9 = Visibility.Visible;
+                            }
+                            else if (21 == comVal)
+                            {
+                                label3 = Visibility.Collapsed;
+                                label1 = Visibility.Collapsed;
+                                label5 = Visibility.Collapsed;
+                                name5 = Visibility.Collapsed;
+                                name4 = Visibility.Collapsed;
+                                name3 = Visibility.Collapsed;
+                                name7 = Visibility.Collapsed;
+                                label6 = Visibility.Collapsed;
+                                label9 = Visibility.Visible;
+                            }
+
+                            switch ((int)cidKey)
+                            {
+                                case (int)CID.Analysis_SMF_Name1:
+                                    return name1;
+                                case (int)CID.Analysis_SMF_Label1:
+                                    return label1;
+                                case (int)CID.Analysis_SMF_Label3:
+                                    return label3;
+                                case (int)CID.Analysis_SMF_Name3:
+                                    return name3;
+                                case (int)CID.Analysis_SMF_Label4:
+                                    return label4;
+                                case (int)CID.Analysis_SMF_Name4:
+                                    return name4;
+                                case (int)CID.Analysis_SMF_Name5:
+                                    return name5;
+                                case (int)CID.Analysis_SMF_Label5:
+                                    return label5;
+                                case (int)CID.Analysis_SMF_Label6:
+                                    return label6;
+                                case (int)CID.Analysis_SMF_Label7:
+                                    return label7;
+                                case (int)CID.Analysis_SMF_Name7:
+                                    return name7;
+                                case (int)CID.Analysis_SMF_Unit5:
+                                    return label5;
+                                // Spec type and spec fields share res1, so both are shown only for
+                                // types 11, 12, 14 and 17.
+                                case (int)CID.Analysis_SpecType:
+                                    return res1;
+                                case (int)CID.Analysis_SpecFields:
+                                    return res1;
+                                case (int)CID.Analysis_SMF_Name8:
+                                    return name8;
+                                case (int)CID.Analysis_SMF_Label8:
+                                    return name8;
+                                case (int)CID.Analysis_SMF_Unit9:
+                                    return label5;
+                                // SMF_Specfields is always visible, and any other key not matched
+                                // here gets the direction-field visibility from above.
+                                case (int)CID.Analysis_SMF_Specfields:
+                                    optiPremAcceVis = Visibility.Visible;
+                                    break;
+                                case (int)CID.Analysis_SMF_Label9:
+                                    optiPremAcceVis = label9;
+                                    break;
+                            }
+                            return optiPremAcceVis;
+                    }
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Visible maps to 1 and anything else to 0, so a two-way binding writes a flag, not a
+            // type code.
+            return (Visibility)value == Visibility.Visible ? 1 : 0;
+        }
+    }
+
+    [ValueConversion(typeof(Int32), typeof(Int32))]
+    class AnalysisConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // This reverses GetCurAnalysisType and turns a type code back into a combobox
+            // position. Where two positions share a type, only the first is returned (type 8 gives
+            // position 8, type 6 gives 20 rather than 19), so a round trip can move the selection.
+            int anaType = -1;
+            switch ((int)value)
+            {
+                case 0: anaType = 0; break;
+                case 1: anaType = 1; break;
+                case 2: anaType = 2; break;
+                case 3: anaType = 3; break;
+                case 4: anaType = 4; break;
+                case 5: anaType = 5; break;
+                // Example: type 18 maps to position 6, and GetCurAnalysisType(6) gives 18 again.
+                case 18: anaType = (int)6; break;
+                case 8: anaType = 8; break;
+                case 7: anaType = 9; break;
+                case 19: anaType = 10; break;
+                case 13: anaType = 11; break;
+                case 12: anaType = 12; break;
+                case 11: anaType = 13; break;
+                case 14: anaType = 14; break;
+                case 20: anaType = 15; break;
+                case 16: anaType = 17;   break;
+                case 17: anaType = 18;   break;
+                case 6: anaType = 20; break;
+                case 9: anaType = 21; break;
+                case 10: anaType = 22; break;
+                case 15: anaType = 24; break;
+                case 21: anaType = 25; break;
+                default: anaType = -1;  break;
+            }
+
+            return anaType;
+        }
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            // Both directions must be edited together. A type added in one switch and not the
+            // other shows up as -1 on the way back.
+            return  AnalysisWindow.GetCurAnalysisType((int)value);
+        }
+
+    }
+}
