@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using System.Linq;
+using JalreZo = VELRANOR.NEWindow;
 
 
 namespace VELRANOR {

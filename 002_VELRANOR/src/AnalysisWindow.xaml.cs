@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using Prime;
 using System.Windows.Forms;
 
 namespace VELRANOR

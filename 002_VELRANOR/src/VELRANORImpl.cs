@@ -30,7 +30,7 @@ namespace VELRANOR
                 UIType idlgType = (UIType)uiType;
                 switch (idlgType)
                 {
-                    case UIType.UI_DXPLOTDIALOG:
+                    case UIType.UI_TYPE_RESULTSXYPLOT:
                         {
 
 
@@ -50,59 +50,59 @@ namespace VELRANOR
                         }
                         break;
 
-                    case UIType.UI_MESHMODEL:
+                    case UIType.UI_TYPE_MESH_MODEL:
                         m_ActiveWindow = new MeshModel();
                         break;
 
-                    case UIType.UI_LAMINATEDIALOG:
+                    case UIType.UI_TYPE_LAMINATE:
                         m_ActiveWindow = new CNELaminateDialog();
                         break;
 
-                    case UIType.UI_GLOBALPLYDIALOG:
+                    case UIType.UI_TYPE_GLOBAL_PLY:
                         m_ActiveWindow = new CNEGlobalPlyDialog();
                         break;
 
-                    case UIType.UI_PARAMETERSDIALOG:
+                    case UIType.UI_TYPE_PARAM:
                         m_ActiveWindow = new ParametersWindow();
                         break;
 
-                    case UIType.UI_UNITSSETTINGSDIALOG:
+                    case UIType.UI_TYPE_UNITS:
                         m_ActiveWindow = new NEUnitsSettingsDialog();
                         break;
 
-                    case UIType.UI_ANALYSISDIALOG:
+                    case UIType.UI_TYPE_EDIT_ANALYSIS:
                         m_ActiveWindow = new AnalysisWindow();
                         break;
 
-                    case UIType.UI_MIDSURFACEDIALOG:
+                    case UIType.UI_TYPE_MIDSURFACE:
                         m_ActiveWindow = new MidsurfaceWindow();
                         break;
 
-                    case UIType.UI_OFFSETSURFACEDIALOG:
+                    case UIType.UI_TYPE_OFFSET_SURFACE:
                         m_ActiveWindow = new OffsetSurfaceWindow();
                         break;
 
-                    case UIType.UI_ERRMSGDIALOG:
+                    case UIType.UI_TYPE_GROUP_ERR_MESSAGE:
                         m_ActiveWindow = new ErrMsgDialog();
                         break;
 
-                    case UIType.UI_STRUCTURALMEMBERSDIALOG:
+                    case UIType.UI_TYPE_STRUCTURAL_MEMBERS:
                         m_ActiveWindow = new StructuralMembersWindow();
                         break;
 
-                    case UIType.UI_RESULTTOOLBAR:
+                    case UIType.UI_TYPE_RESULT_MINITOOLBAR:
                         m_ActiveWindow = new ResultToolbar();
                         break;
 
-                    case UIType.UI_MESHCONTROLDIALOG:
+                    case UIType.UI_TYPE_MESH_LOCAL_VIEW:
                         m_ActiveWindow = new MeshControl();
                         break;
 
-                    case UIType.UI_PLOTOPTIONDIALOG:
+                    case UIType.UI_TYPE_PLOT_OPTION_DLG:
                         m_ActiveWindow = new PlotOptionDialog();
                         break;
 
-                    case UIType.UI_TOOLTIP:
+                    case UIType.UI_TYPE_TOOLTIP:
                         m_ActiveWindow = new Tooltip();
                         break;
 
