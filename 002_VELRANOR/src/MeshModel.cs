@@ -77,7 +77,7 @@ public class MeshModel : NEWindow, IComponentConnector
                 comboBoxOrder.SelectedIndex = iValue;
                 break;
             case 25:
-                checkBoxCM.IsChecked = iValue == 0;
+                checkBoxCM.IsChecked = iValue != 0;
                 break;
         }
 
