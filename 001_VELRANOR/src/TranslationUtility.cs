@@ -118,13 +118,13 @@ namespace VELRANOR
                         attr = szTag.Attributes["Text"];
                         if (attr != null)
                         {
-                            szStr = attr.Value;
-                            // An empty Text overwrites szStr with an empty string and returns
-                            // false without the dialog.
-                            if (string.IsNullOrEmpty(szStr))
+                            // An empty Text keeps the caller's default and returns false without
+                            // the dialog.
+                            if (string.IsNullOrEmpty(attr.Value))
                             {
                                 return false;
                             }
+                            szStr = attr.Value;
                         }
                     }
                     if (szTag == null || attr == null)

@@ -348,8 +348,8 @@ namespace VELRANOR
                 System.Enum.TryParse<CID>((String)parameter, out cidKey);
             }
 
-            // The Analysis_Sub_* controls get Visible for every type code.
-            Visibility optiPremAcceVis = Visibility.Visible;
+            // The Analysis_Sub_* controls show for the two buckling type codes only.
+            Visibility optiPremAcceVis = Visibility.Collapsed;
             // Throws if value is not a boxed int.
             int comVal = (int)value;
             if (2 == comVal || 18 == comVal)

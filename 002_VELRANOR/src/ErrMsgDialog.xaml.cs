@@ -99,10 +99,8 @@ namespace VELRANOR
                     List<DetailMessage> detailMsg = new List<DetailMessage>();
                     BitmapSource src = Imaging.CreateBitmapSourceFromHIcon(SystemIcons.Warning.Handle, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions()); 
                     bool bWhite = true;
-                    // Index 0 is skipped, so row Ids start at 1 and an array of one or zero
-                    // strings gives an empty grid. For example, four strings give three rows with
-                    // Ids 1 to 3.
-                    for (int nId = 1; nId < pAszrray.Count(); nId++)
+                    // Every string sent is a row, with Ids from 0.
+                    for (int nId = 0; nId < pAszrray.Count(); nId++)
                     {
                         // Rows alternate WhiteSmoke and LightGray, starting with WhiteSmoke; the
                         // White initial value is always overwritten.

@@ -88,10 +88,7 @@ namespace VELRANOR
                             }
                             else
                             {
-                                // dVal is truncated to int before the test, so any thickness below
-                                // 1.0 in the host's units, for example 0.5, is reported as not
-                                // greater than 0.0.
-                                if (String.IsNullOrEmpty(strValue) || ((int)dVal == 0))
+                                if (String.IsNullOrEmpty(strValue) || (Convert.ToDouble(dVal) <= 0.0))
                                 {
                                     string str = "Thickness should be greater than 0.0";
                                     TranslationUtility.GetTranslatedText2("ErrorMessages", "PhysicalPropertiesLaminateDlg", "ThicknessErrorMessage", ref str);
@@ -121,7 +118,7 @@ namespace VELRANOR
                                 if (String.IsNullOrEmpty(strValue))
                                 {
                                     string str = "Angle cannot be empty";
-                                    TranslationUtility.GetTranslatedText2("ErrorMessages", "PhysicalPropertiesLaminateDlg", "ThicknessErrorMessage", ref str);
+                                    TranslationUtility.GetTranslatedText2("ErrorMessages", "PhysicalPropertiesLaminateDlg", "AngleErrorMessage", ref str);
                                     UpdateError(eDT, eCID, str, true);
                                 }
                                 else

@@ -261,10 +261,7 @@ namespace VELRANOR
             switch (cID)
             {
                 case CID.UNITS_UNITSYS:
-                    // The host's value is shifted up by one before it becomes the combo's selected
-                    // index, so 0 selects the entry at index 1. GetUIInt hands back the stored
-                    // index unchanged.
-                    iValue++;
+                    // The host's value is the combo's selected index, as GetUIInt hands it back.
                     // This setter also moves the bound combo's SelectedIndex, which raises
                     // SelectionChanged and so fires OnComboUnitsSelChanged back to the host.
                     this.m_iSelUnitSystemIndex = iValue;
