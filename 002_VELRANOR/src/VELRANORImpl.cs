@@ -13,8 +13,8 @@ namespace VELRANOR
     [ComVisible(true)]
     public class VELRANORImpl : IVELRANOR
     {
-        event OnCommandDelegate OnCommand;
-        event OnCommandDelegate2 OnCommand2;
+        public event OnCommandDelegate OnCommand;
+        public event OnCommandDelegate2 OnCommand2;
 
         private NEWindow m_ActiveWindow;
 
