@@ -167,11 +167,11 @@ namespace VELRANOR
 
                 if ((int)value == 0)
                 {
-                    return new BitmapImage(new Uri("Images/new_material_24x24.png", UriKind.Relative));
+                    return new BitmapImage(new Uri("/VELRANOR;component/Images/new_material_24x24.png", UriKind.Relative));
                 }
                 else
                 { 
-                    return new BitmapImage(new Uri("Images/edit_material_24x24.png", UriKind.Relative));
+                    return new BitmapImage(new Uri("/VELRANOR;component/Images/edit_material_24x24.png", UriKind.Relative));
                 }
             }
             catch
