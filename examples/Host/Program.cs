@@ -1,11 +1,14 @@
 // Plays the host on Windows: opens one VELRANOR dialog by UI type, answers the commands that need
-// an answer from the host, and after the dialog closes prints the values it set, read back.
+// an answer from the host, and after the dialog closes prints the values it set, read back; or
+// drives the progress window through a few steps until it ends or is cancelled.
 //   Host <UIType name or number>      e.g. Host UI_TYPE_GLOBAL_PLY
+//   Host Progress
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using VELRANOR;
 
 namespace Host
@@ -27,13 +30,12 @@ namespace Host
         {
             if (args.Length != 1)
             {
-                Console.Error.WriteLine("usage: Host <UIType name or number>");
+                Console.Error.WriteLine("usage: Host <UIType name or number> | Progress");
                 return 2;
             }
+            if (args[0] == "Progress")
+                return RunProgress();
             int uiType = int.TryParse(args[0], out int number) ? number : (int)Enum.Parse(typeof(UIType), args[0]);
-
-            // The dialogs' relative image paths resolve against the resource assembly.
-            System.Windows.Application.ResourceAssembly = typeof(VELRANORImpl).Assembly;
             s_impl = new VELRANORImpl();
             s_impl.OnCommand += OnCommand;
             s_impl.OnCommand2 += OnCommand2;
@@ -46,10 +48,55 @@ namespace Host
             return 0;
         }
 
+        // Three parts of four steps each; stops as soon as the window answers that it was cancelled.
+        private static int RunProgress()
+        {
+            INEProgress progress = new NEProgressImpl();
+            progress.Init(true, 200, 200, "English");
+            progress.SetWindowTitle("Meshing");
+            progress.SetRange(0, 3, Progress.Major);
+            progress.SetRange(0, 4, Progress.Minor);
+            for (int part = 1; part <= 3; part++)
+            {
+                progress.SetProgressText($"Part {part} of 3", Progress.Major);
+                progress.SetProgress(0, Progress.Minor);
+                for (int step = 1; step <= 4; step++)
+                {
+                    if (progress.IsCancelled())
+                    {
+                        progress.Close();
+                        Console.WriteLine($"Cancelled at part {part}, step {step}");
+                        return 0;
+                    }
+                    progress.SetProgressText($"Step {step} of 4", Progress.Minor);
+                    Thread.Sleep(500);
+                    progress.StepIt(Progress.Minor);
+                }
+                progress.StepIt(Progress.Major);
+            }
+            progress.Close();
+            Console.WriteLine("Ran to the end");
+            return 0;
+        }
+
         private static void SetValues(UIType uiType)
         {
             switch (uiType)
             {
+                case UIType.UI_TYPE_EDIT_ANALYSIS:
+                    SetStrings((int)CID.Analysis_Type, "Static", "Modal", "Buckling", "Thermal", "Frequency response", "Mold flow");
+                    SetInt((int)CID.Analysis_Type, 5);
+                    SetString((int)CID.Analysis_Desc, "Analysis 1");
+                    SetInt((int)CID.Analysis_MoldFlow_Enable, 1);
+                    SetString((int)CID.Analysis_MMatreial_Path, @"C:\Models\part.nas");
+                    SetInt((int)CID.Analysis_CyclicSymmetry_Enable, 0);
+                    break;
+                case UIType.UI_TYPE_OFFSET_SURFACE:
+                    SetString((int)CID.iKeyShellSurf, "2.5");
+                    goto case UIType.UI_TYPE_MIDSURFACE;
+                case UIType.UI_TYPE_MIDSURFACE:
+                    SetStrings((int)CID.CID_SHELL_GEOMETRIES, "Body 1", "Body 2");
+                    break;
                 case UIType.UI_TYPE_GLOBAL_PLY:
                     SetStrings((int)CID.CID_CMBO_MATERIALS, "New material...", "Carbon/Epoxy");
                     SetInt((int)CID.CID_CMBO_MATERIALS, 1);
@@ -66,8 +113,35 @@ namespace Host
                 case UIType.UI_TYPE_UNITS:
                     SetStrings((int)CID.UNITS_UNITSYS, "SI (mm)", "SI (m)", "English (in)");
                     SetStrings((int)CID.UNITS_LENUNITS, s_units[(int)NEClassID.UOM_CLASS_LENGTH]);
+                    SetStrings((int)CID.UNITS_MASSUNITS, "kg", "g", "t", "lbm");
+                    SetStrings((int)CID.UNITS_TMUNITS, "s", "ms", "min");
+                    SetStrings((int)CID.UNITS_TEMPUNITS, "C", "K", "F");
+                    SetStrings((int)CID.UNITS_ANGUNITS, s_units[(int)NEClassID.UOM_CLASS_ANGLE]);
+                    SetStrings((int)CID.UNITS_FRCUNITS, "N", "kN", "lbf");
                     SetInt((int)CID.UNITS_UNITSYS, 0);
-                    SetString((int)CID.UNITS_LENUNITS, "mm");
+                    // The dialog takes the current unit by name and hands back its index.
+                    foreach ((CID id, string unit) in new[] { (CID.UNITS_LENUNITS, "mm"), (CID.UNITS_MASSUNITS, "t"),
+                        (CID.UNITS_TMUNITS, "s"), (CID.UNITS_TEMPUNITS, "C"), (CID.UNITS_ANGUNITS, "deg"), (CID.UNITS_FRCUNITS, "N") })
+                    {
+                        Console.WriteLine($"SetUIString({(int)id}, \"{unit}\") -> {s_impl.SetUIString((int)id, unit)}");
+                        ReadInt((int)id);
+                    }
+                    break;
+                case UIType.UI_TYPE_PLOT_OPTION_DLG:
+                    SetStrings(146, "Smooth", "Banded");
+                    SetStrings(152, "Arial", "Consolas", "Segoe UI");
+                    SetStrings(154, "8", "10", "12");
+                    SetStrings(156, "Left", "Right");
+                    SetStrings(160, "Fixed", "Scientific");
+                    SetInt(147, 1);
+                    SetString(151, "Segoe UI");
+                    SetInt(153, 1);
+                    SetInt(155, 0);
+                    SetInt(159, 0);
+                    SetString(148, "12");
+                    SetString(161, "2");
+                    SetInt(149, 1);
+                    SetInt(150, 2);
                     break;
                 case UIType.UI_TYPE_MESH_MODEL:
                     SetString(21, "Element size:");
@@ -83,6 +157,11 @@ namespace Host
         private static void SetInt(int id, int value)
         {
             Console.WriteLine($"SetUIInt({id}, {value}) -> {s_impl.SetUIInt(id, value)}");
+            ReadInt(id);
+        }
+
+        private static void ReadInt(int id)
+        {
             s_readBack.Add(() =>
             {
                 int read = 0;
