@@ -140,15 +140,16 @@ namespace VELRANOR
             }
                         
             // TryGetValue has already filled anaIdType; reading it again gives the same value.
+            // INT holds the type code that AnalysisConverter.ConvertBack made of the position.
             anaIdType = INT[CID.Analysis_Type.ToString()];
             // These five type codes (6, 9, 10, 15, 21) are the ones whose cyclic symmetry controls
             // ControlsVisibilityConverter collapses. A hidden field must never be flagged, so the
             // error is cleared here. Keep this list the same as the
             // Analysis_CyclicSymmetry_Pos_Comb case.
-            if (6 == GetCurAnalysisType(anaIdType) || 9
-                == GetCurAnalysisType(anaIdType) || 10 == GetCurAnalysisType(anaIdType)
-                || 21 == GetCurAnalysisType(anaIdType) || 15
-                == GetCurAnalysisType(anaIdType))
+            if (6 == anaIdType || 9
+                == anaIdType || 10 == anaIdType
+                || 21 == anaIdType || 15
+                == anaIdType)
             {
                 UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable  , "", false);
             }
