@@ -160,12 +160,10 @@ namespace VELRANOR
                 if (INT.TryGetValue(CID.Analysis_CyclicSymmetry_Enable.ToString(), out iCyclicSymmetryEnable)
                 && iCyclicSymmetryEnable == 1)
                 {
-                    // The order is read from STRA, even though the constructor put -1 into INT
-                    // under the same key, and a change to that INT key also triggers this check.
-                    // With no STRA entry, a null entry or an empty list, the field counts as
-                    // empty.
-                    if (!STRA.TryGetValue(CID.Analysis_Symmetry_Order_String.ToString(), out ObservableCollection<string> valArray) ||
-                        (valArray == null || valArray.Count < 1))
+                    // The order is the selection kept in INT under this key; -1, which the
+                    // constructor puts there, stands for no selection and counts as empty.
+                    if (!INT.TryGetValue(CID.Analysis_Symmetry_Order_String.ToString(), out int iOrder) ||
+                        iOrder < 0)
                     {
                         // string.IsNullOrEmpty("") is always true, so this reports the error.
                         isError = string.IsNullOrEmpty("");
