@@ -59,11 +59,11 @@ namespace VELRANOR
                         {
                             if (!string.IsNullOrEmpty(STR[CID.iKeyShellSurf.ToString()]))
                             {
-                                // While type is 0, each offset change overwrites the thickness
-                                // with the same value, e.g. "2.5" gives "2.5".
-                                if (INT[CID.iKeyType.ToString()] == 0)
+                                // While type is 0, each offset change that reads as a number
+                                // overwrites the thickness with the same value, e.g. "2.5" gives
+                                // "2.5"; other text leaves the thickness as it was.
+                                if (INT[CID.iKeyType.ToString()] == 0 && double.TryParse(STR[CID.iKeyShellSurf.ToString()], out double dist))
                                 {
-                                    double dist = Convert.ToDouble(STR[CID.iKeyShellSurf.ToString()]);
                                     dist = dist * 2 * 0.5;
                                     STR[CID.iKeyReference.ToString()] = dist.ToString();
                                 }
