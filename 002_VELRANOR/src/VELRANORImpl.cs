@@ -133,6 +133,7 @@ namespace VELRANOR
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                return false;
             }
         #endif
             return true;
@@ -165,6 +166,7 @@ namespace VELRANOR
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                return false;
             }
 #endif
             return true;
