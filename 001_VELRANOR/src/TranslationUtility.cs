@@ -42,7 +42,7 @@ namespace VELRANOR
                 }
 
                 //adding staging environment key 0 - Default ,1 - Staging 
-                RegistryKey rkDebugSettings = Registry.CurrentUser.OpenSubKey(FEConst.SZ_REG_PATH_DEBUG_SETTINGS);
+                using RegistryKey rkDebugSettings = Registry.CurrentUser.OpenSubKey(FEConst.SZ_REG_PATH_DEBUG_SETTINGS);
                 if (rkDebugSettings != null)
                 {
                     object setttingvalue = rkDebugSettings.GetValue("Staging Environment");
