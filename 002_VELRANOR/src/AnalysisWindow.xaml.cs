@@ -146,10 +146,7 @@ namespace VELRANOR
             // ControlsVisibilityConverter collapses. A hidden field must never be flagged, so the
             // error is cleared here. Keep this list the same as the
             // Analysis_CyclicSymmetry_Pos_Comb case.
-            if (6 == anaIdType || 9
-                == anaIdType || 10 == anaIdType
-                || 21 == anaIdType || 15
-                == anaIdType)
+            if (6 == anaIdType || 9 == anaIdType || 10 == anaIdType || 21 == anaIdType || 15 == anaIdType)
             {
                 UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable  , "", false);
             }
