@@ -6,7 +6,6 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using System.Linq;
-using JalreZo = VELRANOR.NEWindow;
 
 
 namespace VELRANOR {
@@ -49,7 +48,7 @@ namespace VELRANOR {
             set { _focus = value; }
         }
         /// <summary>
-        /// Bit mask of JalreZo.SELECT flags. The face, edge and vertex commands are enabled only
+        /// Bit mask of NEWindow.SELECT flags. The face, edge and vertex commands are enabled only
         /// while their bit is set.
         /// </summary>
         int _iSelFilter;
@@ -87,12 +86,12 @@ namespace VELRANOR {
         {
             // This box is marked active before it is highlighted. grid1_LostFocus compares against
             // this, so the active box keeps its highlight when focus leaves.
-            JalreZo._sbActive = this;
+            NEWindow._sbActive = this;
             SetFocus();
         }
         private void grid1_LostFocus(object sender, RoutedEventArgs e)
         {
-            if (JalreZo._sbActive != this)
+            if (NEWindow._sbActive != this)
             {
                 lb1.Background = new SolidColorBrush(Colors.White); ;
             }
@@ -106,7 +105,7 @@ namespace VELRANOR {
         {
             // The box ID sent to the host is this box's position in m_SelboxList. If the box is
             // not in that list, the filter is stored but nothing is sent.
-            JalreZo pWnd = (JalreZo)JalreZo.GetWindow(this);
+            NEWindow pWnd = (NEWindow)NEWindow.GetWindow(this);
             iSelFilter = iFilter;
             for (int i = 0; i < pWnd.m_SelboxList.Count(); i++)
             {
@@ -165,7 +164,7 @@ namespace VELRANOR {
         }
        protected virtual void ClearAllCommand_Executed(object target, ExecutedRoutedEventArgs e)
        {
-            JalreZo pWnd = (JalreZo)JalreZo.GetWindow(this);
+            NEWindow pWnd = (NEWindow)NEWindow.GetWindow(this);
             // Every index is sent, so 3 entities give {0,1,2}. The host is told before the local
             // list is emptied.
             List<int> ndxs = new List<int>();
@@ -204,7 +203,7 @@ namespace VELRANOR {
 
        public virtual void DelCommand_Executed(object target, ExecutedRoutedEventArgs e)
        {
-           JalreZo pWnd = (JalreZo)JalreZo.GetWindow(this);
+           NEWindow pWnd = (NEWindow)NEWindow.GetWindow(this);
            List<int> ndxs = new List<int>();
            
            for (int i = 0; i < pWnd.m_SelboxList.Count(); i++)
@@ -252,7 +251,7 @@ namespace VELRANOR {
             e.CanExecute = false;
             e.Handled = true;
             // For example, with only MODEL_EDGES set in iSelFilter, only the Edge item is enabled.
-            if((iSelFilter & (int)JalreZo.SELECT.MODEL_FACES)>0)
+            if((iSelFilter & (int)NEWindow.SELECT.MODEL_FACES)>0)
             {
                 e.CanExecute = true;
             }
@@ -261,7 +260,7 @@ namespace VELRANOR {
         {
             e.CanExecute = false;
             e.Handled = true;
-            if ((iSelFilter & (int)JalreZo.SELECT.MODEL_EDGES) > 0)
+            if ((iSelFilter & (int)NEWindow.SELECT.MODEL_EDGES) > 0)
             {
                 e.CanExecute = true;
             }
@@ -270,7 +269,7 @@ namespace VELRANOR {
         {
             e.CanExecute = false;
             e.Handled = true;
-            if ((iSelFilter & (int)JalreZo.SELECT.MODEL_VERTICES) > 0)
+            if ((iSelFilter & (int)NEWindow.SELECT.MODEL_VERTICES) > 0)
             {
                 e.CanExecute = true;
             }
