@@ -44,13 +44,13 @@ public class MeshModel : NEWindow, IComponentConnector
 
     private void button1_Click(object sender, RoutedEventArgs e)
     {
-        Fire_OnCommand(1, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_OK, m_objIn, ref m_objOut);
         Close();
     }
 
     private void button2_Click(object sender, RoutedEventArgs e)
     {
-        Fire_OnCommand(3, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_CANCEL, m_objIn, ref m_objOut);
         Close();
     }
 
@@ -123,8 +123,8 @@ public class MeshModel : NEWindow, IComponentConnector
     private void buttonUpdate_Click(object sender, RoutedEventArgs e)
     {
         Hide();
-        Fire_OnCommand(12, m_objIn, ref m_objOut);
-        Fire_OnCommand(13, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_UPDATE, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_DIRTY, m_objIn, ref m_objOut);
         Show();
     }
 

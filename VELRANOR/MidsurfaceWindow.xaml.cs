@@ -43,8 +43,7 @@ namespace VELRANOR
 
         public override void SetSelectionFilter()
         {
-            // 7168 is passed unchanged to the selection box as its filter.
-            shellSelectionBox.SetSelectionFilter(7168);
+            shellSelectionBox.SetSelectionFilter((int)(SelType.NE_SEL_WIREBODIES | SelType.NE_SEL_SURFBODIES | SelType.NE_SEL_SOLIDBODIES));
             shellSelectionBox._Focus = true;
             object obj = null;
             // The host is told how many selection boxes the window has, here one.

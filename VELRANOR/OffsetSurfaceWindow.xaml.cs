@@ -14,7 +14,7 @@ namespace VELRANOR
     public partial class OffsetSurfaceWindow : NEWindow
     {
         /// <summary>
-        /// Opens with option 0, type 0 and an empty offset, so the selection filter starts at 64
+        /// Opens with option 0, type 0 and an empty offset, so the selection filter starts at faces
         /// and the thickness follows the offset.
         /// </summary>
         public OffsetSurfaceWindow()
@@ -83,15 +83,15 @@ namespace VELRANOR
                 case DT.DT_INT:
                     if (id == CID.iKeyOption)
                     {
-                        // Option 1 widens the filter to 65600; any other value keeps 64.
+                        // Option 1 widens the filter to connected faces; any other value keeps faces.
                         if (INT[CID.iKeyOption.ToString()] == 1)
                         {
                             // shell + face
-                            this.shellSelectionBox.SetSelectionFilter(65600);
+                            this.shellSelectionBox.SetSelectionFilter((int)(SelType.NE_SEL_FACES | SelType.NE_SEL_CONNECTED_FACES));
                         }
                         else
                         {
-                            this.shellSelectionBox.SetSelectionFilter(64);
+                            this.shellSelectionBox.SetSelectionFilter((int)SelType.NE_SEL_FACES);
                         }
                     }
                     break;
@@ -104,11 +104,11 @@ namespace VELRANOR
         {
             string strOffset = "Offset";
             TranslationUtility.GetTranslatedText2("PropertyPageText", "OffsetSurfaceDialog", "LabelOffset", ref strOffset);
-            labelOffset.Content = strOffset + GetUnits(5) + ":";
+            labelOffset.Content = strOffset + GetUnits((int)NEClassID.UOM_CLASS_LENGTH) + ":";
 
             strOffset = "Thickness";
             TranslationUtility.GetTranslatedText2("PropertyPageText", "PhysicalPropertiesLaminateDlg", "ColumnThickness", ref strOffset);
-            checkBoxThickness.Content = strOffset+GetUnits(5) + ":";
+            checkBoxThickness.Content = strOffset+GetUnits((int)NEClassID.UOM_CLASS_LENGTH) + ":";
         }
 
         /// <summary>
@@ -120,15 +120,15 @@ namespace VELRANOR
             if (INT[CID.iKeyOption.ToString()] == 1)
             {
                 // shell + face
-                this.shellSelectionBox.SetSelectionFilter(65600);
+                this.shellSelectionBox.SetSelectionFilter((int)(SelType.NE_SEL_FACES | SelType.NE_SEL_CONNECTED_FACES));
             }
             else
             {
-                this.shellSelectionBox.SetSelectionFilter(64);
+                this.shellSelectionBox.SetSelectionFilter((int)SelType.NE_SEL_FACES);
             }
             shellSelectionBox._Focus=true;
             object result = null;
-            base.Fire_OnCommand(9, this.m_SelboxList.Count(), ref result);
+            base.Fire_OnCommand((int)CID.CID_SET_SELECTION, this.m_SelboxList.Count(), ref result);
         }
 
         /// <summary>

@@ -523,7 +523,7 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
     private void ApplyButton_Click(object sender, RoutedEventArgs e)
     {
         m_objOut = 0;
-        Fire_OnCommand(2, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_APPLY, m_objIn, ref m_objOut);
         m_bIsApplytBtnEnabled = false;
     }
 
@@ -531,7 +531,7 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
     {
         m_objOut = 0;
         m_bFireCancelCommand = false;
-        Fire_OnCommand(1, m_objIn, ref m_objOut);
+        Fire_OnCommand((int)CommandAction.CMD_OK, m_objIn, ref m_objOut);
         Close();
     }
 

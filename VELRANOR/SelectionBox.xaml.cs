@@ -93,12 +93,12 @@ namespace VELRANOR {
         {
             if (NEWindow._sbActive != this)
             {
-                lb1.Background = new SolidColorBrush(Colors.White); ;
+                lb1.Background = new SolidColorBrush(Colors.White);
             }
         }
         public void SetFocus()
         {
-            lb1.Background = new SolidColorBrush(Colors.AliceBlue); ;
+            lb1.Background = new SolidColorBrush(Colors.AliceBlue);
             _Focus = true;
         }
         public void SetSelectionFilter(int iFilter)
@@ -111,9 +111,9 @@ namespace VELRANOR {
             {
                 if (pWnd.m_SelboxList.ElementAt(i) == this)
                 {
-                    object iPar = (object)iSelFilter;
-                    object iSbID = (object)i;
-                    pWnd.Fire_OnCommand(10/*COMMANDS.CMD_UPDATE_SELECTION_FILTER*/, iSbID, ref iPar);
+                    object iPar = iSelFilter;
+                    object iSbID = i;
+                    pWnd.Fire_OnCommand((int)CommandAction.CMD_SET_SEL_FILTER, iSbID, ref iPar);
                     break;
                 }
             }
@@ -172,13 +172,13 @@ namespace VELRANOR {
             {
                if (pWnd.m_SelboxList[i] == this)
                 {
-                    object iOpt = (object)i;
+                    object iOpt = i;
                     for (int j = 0; j < _entities.Count(); j++)
                     {
                        ndxs.Add(j);
                     }
                     object iEnts = ndxs.ToArray();
-                    pWnd.Fire_OnCommand(11/*COMMANDS.CMD_CLEAR_SELECTION*/, iOpt, ref iEnts);
+                    pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, iOpt, ref iEnts);
                    
                 }
             }
@@ -211,7 +211,7 @@ namespace VELRANOR {
                
                if (pWnd.m_SelboxList[i] == this)
                {
-                   object iOpt = (object)i;
+                   object iOpt = i;
                    // These are positions before removal. With entities 1 and 3 of 5 selected, the
                    // host gets {1,3}.
                    for (int j = 0; j < _entities.Count(); j++)
@@ -222,7 +222,7 @@ namespace VELRANOR {
                        }
                    }
                    object iEnts = ndxs.ToArray();
-                   pWnd.Fire_OnCommand(11/*COMMANDS.CMD_CLEAR_SELECTION*/, iOpt, ref iEnts);
+                   pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, iOpt, ref iEnts);
 
                }
            }
