@@ -44,7 +44,7 @@ namespace VELRANOR
             // from an HICON to a WPF bitmap.
             BitmapSource src = Imaging.CreateBitmapSourceFromHIcon(SystemIcons.Warning.Handle, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions()); 
             Info_Image.Source = src;
-            this.Title = "Autodesk Inventor Nastran";
+            this.Title = FEConst.SZ_PRODUCT_NAME;
         }
 
         private void Close_btn_Click(object sender, RoutedEventArgs e)

@@ -115,7 +115,7 @@ namespace VELRANOR
                     m_ActiveWindow.Window_OnFireCommand += OnCommand;
                     m_ActiveWindow.Window_OnFireCommand2 += OnCommand2;
 
-                    RegistryKey posKey = Registry.CurrentUser.OpenSubKey("Software\\Autodesk\\Autodesk Nastran In-CAD " + m_ActiveWindow.m_szInCADVersion + "\\SylaLio\\");
+                    RegistryKey posKey = Registry.CurrentUser.OpenSubKey(FEConst.SZ_REGISTRY_PATH + m_ActiveWindow.m_szInCADVersion + "\\SylaLio\\");
                     if (posKey != null)
                     {
                         object posX = posKey.GetValue("PosX");
