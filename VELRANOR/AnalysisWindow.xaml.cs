@@ -146,7 +146,11 @@ namespace VELRANOR
             // ControlsVisibilityConverter collapses. A hidden field must never be flagged, so the
             // error is cleared here. Keep this list the same as the
             // Analysis_CyclicSymmetry_Pos_Comb case.
-            if (6 == anaIdType || 9 == anaIdType || 10 == anaIdType || 21 == anaIdType || 15 == anaIdType)
+            if (FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER == anaIdType ||
+                FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER == anaIdType ||
+                FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER == anaIdType ||
+                FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC == anaIdType ||
+                FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS == anaIdType)
             {
                 UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable  , "", false);
             }
@@ -191,7 +195,7 @@ namespace VELRANOR
             // Only type 5 has the mold flow material path; it is the one type that shows the mold
             // flow label. For every other type isError stays false and the call below clears the
             // flag.
-            if (5 == GetCurAnalysisType(iAnaType))
+            if (FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == GetCurAnalysisType(iAnaType))
             {
                 int iMoldFlow_Enable = 0;
                 // If the enable flag or the path key has not been stored yet, the method returns
@@ -224,28 +228,28 @@ namespace VELRANOR
             int nAnalType = iComboboxSelectionIdx;
             switch (iComboboxSelectionIdx)
             {
-                case 0: nAnalType = 0;   break;
-                case 1: nAnalType = 1; break;
-                case 2: nAnalType = 2; break;
-                case 3: nAnalType = 3; break;
-                case 4: nAnalType = 4; break;
-                case 5: nAnalType = 5; break;
-                case 6: nAnalType = 18; break;
-                case 7: case 8: nAnalType = 8;   break;
-                case 9: nAnalType = 7; break;
-                case 10: nAnalType = 19; break;
-                case 11: nAnalType = 13; break;
-                case 12: nAnalType = 12; break;
-                case 13: nAnalType = 11; break;
-                case 14: nAnalType = 14; break;
-                case 15: nAnalType = 20; break;
-                case 16: case 17: nAnalType = 16; break;
-                case 18: nAnalType = 17; break;
-                case 19: case 20: nAnalType = 6; break;
-                case 21: nAnalType = 9; break;
-                case 22: nAnalType = 10; break;
-                case 23: case 24: nAnalType = 15; break;
-                case 25: nAnalType = 21; break;
+                case 0: nAnalType = FEConst.ANALYSIS_TYPE_STATIC;   break;
+                case 1: nAnalType = FEConst.ANALYSIS_TYPE_NORMALMODES; break;
+                case 2: nAnalType = FEConst.ANALYSIS_TYPE_LINEARBUCKLING; break;
+                case 3: nAnalType = FEConst.ANALYSIS_TYPE_PRESTRESS_STATIC; break;
+                case 4: nAnalType = FEConst.ANALYSIS_TYPE_PRESTRESS_NORMALMODES; break;
+                case 5: nAnalType = FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC; break;
+                case 6: nAnalType = FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING; break;
+                case 7: case 8: nAnalType = FEConst.ANALYSIS_TYPE_TRANSIENT_DIRECT;   break;
+                case 9: nAnalType = FEConst.ANALYSIS_TYPE_TRANSIENT_MODAL; break;
+                case 10: nAnalType = FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS; break;
+                case 11: nAnalType = FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT; break;
+                case 12: nAnalType = FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT; break;
+                case 13: nAnalType = FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL; break;
+                case 14: nAnalType = FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE; break;
+                case 15: nAnalType = FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL; break;
+                case 16: case 17: nAnalType = FEConst.ANALYSIS_TYPE_MULTI_AXIAL_FATIGUE; break;
+                case 18: nAnalType = FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE; break;
+                case 19: case 20: nAnalType = FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER; break;
+                case 21: nAnalType = FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER; break;
+                case 22: nAnalType = FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER; break;
+                case 23: case 24: nAnalType = FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS; break;
+                case 25: nAnalType = FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC; break;
                 // Any index past 25 yields -1, and -1 matches no type code in the checks below, so
                 // an unknown selection raises no error.
                 default: nAnalType = -1;  break;
@@ -348,7 +352,8 @@ namespace VELRANOR
             Visibility optiPremAcceVis = Visibility.Collapsed;
             // Throws if value is not a boxed int.
             int comVal = (int)value;
-            if (2 == comVal || 18 == comVal)
+            if (FEConst.ANALYSIS_TYPE_LINEARBUCKLING == comVal ||
+                FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal)
             {
                 optiPremAcceVis = Visibility.Visible;
             }
@@ -360,32 +365,43 @@ namespace VELRANOR
                 case (int)CID.Analysis_Sub_nBk_G: return optiPremAcceVis;
                 case (int)CID.Analysis_Sub_nBk_R: return optiPremAcceVis;
                 case (int)CID.Analysis_Sub_DLFL_B2: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_DelGrp: return (2 == comVal || 18 == comVal) ? Visibility.Visible : Visibility.Collapsed;
+                case (int)CID.Analysis_Sub_DelGrp: return (FEConst.ANALYSIS_TYPE_LINEARBUCKLING == comVal ||
+                                                           FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal) ? Visibility.Visible : Visibility.Collapsed;
                 case (int)CID.Analysis_Type_Description:
-                    return 20 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                    return FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL == comVal ? Visibility.Visible : Visibility.Collapsed;
                 case (int)CID.Analysis_CyclicSymmetry_Pos_Comb:
-                    if (6 == comVal || 9 == comVal || 10 == comVal || 15 == comVal || 21 == comVal)
+                    if (FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER == comVal ||
+                        FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER == comVal ||
+                        FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER == comVal ||
+                        FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS == comVal ||
+                        FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC == comVal)
                         return Visibility.Collapsed;
                     else
                         return Visibility.Visible;
                 case (int)CID.Analysis_Subcase_None_Declaration:
-                    return 21 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                    return FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC == comVal ? Visibility.Visible : Visibility.Collapsed;
                 case (int)CID.Analysis_ModalFreq_Line: 
-                    return 14 == comVal ? Visibility.Visible : Visibility.Collapsed;
+                    return FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ? Visibility.Visible : Visibility.Collapsed;
                 case (int)CID.Analysis_TD_Specfields:
-                    if (12 == comVal || 11 == comVal || 14 == comVal || 17 == comVal)
+                    if (FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT == comVal ||
+                        FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL == comVal ||
+                        FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ||
+                        FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE == comVal)
                         return Visibility.Visible;
                     else
                         return Visibility.Collapsed;
                 case (int)CID.Analysis_MoldFlow_Enable_Label:
-                    if (5 == comVal)
+                    if (FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == comVal)
                         return Visibility.Visible;
                     else
                         return Visibility.Collapsed;
                 default:
                     // Direction fields are shown only for type codes 5, 13, 18 and 19.
                     optiPremAcceVis = Visibility.Collapsed;
-                    if (5 == comVal || 18 == comVal || 13 == comVal || 19 == comVal)
+                    if (FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == comVal ||
+                        FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal ||
+                        FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT == comVal ||
+                        FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS == comVal)
                     {
                         optiPremAcceVis = Visibility.Visible;
                     }
@@ -412,17 +428,27 @@ namespace VELRANOR
                             Visibility label9 = Visibility.Collapsed;
 
 
-                            if (0 == comVal || 1 == comVal || 2 == comVal || 3 == comVal || 4 == comVal || 5 == comVal || 18 == comVal || 16 == comVal)
+                            if (FEConst.ANALYSIS_TYPE_STATIC == comVal ||
+                                FEConst.ANALYSIS_TYPE_NORMALMODES == comVal ||
+                                FEConst.ANALYSIS_TYPE_LINEARBUCKLING == comVal ||
+                                FEConst.ANALYSIS_TYPE_PRESTRESS_STATIC == comVal ||
+                                FEConst.ANALYSIS_TYPE_PRESTRESS_NORMALMODES == comVal ||
+                                FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == comVal ||
+                                FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal ||
+                                FEConst.ANALYSIS_TYPE_MULTI_AXIAL_FATIGUE == comVal)
                             {
                                 label5 = Visibility.Collapsed;
                                 label3 = Visibility.Collapsed;
                                 label1 = Visibility.Collapsed;
-                                if (5 == comVal || 18 == comVal)
+                                if (FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == comVal ||
+                                    FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal)
                                 {
                                     name7 = Visibility.Collapsed;
                                 }
                             }
-                            else if (6 == comVal || 10 == comVal || 9 == comVal)
+                            else if (FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER == comVal ||
+                                     FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER == comVal ||
+                                     FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER == comVal)
                             {
                                 name5 = Visibility.Collapsed;
                                 name4 = Visibility.Collapsed;
@@ -435,20 +461,35 @@ namespace VELRANOR
                                 label7 = Visibility.Collapsed;
                                 name8 = Visibility.Collapsed;
                             }
-                            else if (7 == comVal || 8 == comVal || 11 == comVal || 12 == comVal || 13 == comVal || 14 == comVal || 17 == comVal || 19 == comVal || 20 == comVal)
+                            else if (FEConst.ANALYSIS_TYPE_TRANSIENT_MODAL == comVal ||
+                                     FEConst.ANALYSIS_TYPE_TRANSIENT_DIRECT == comVal ||
+                                     FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL == comVal ||
+                                     FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT == comVal ||
+                                     FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT == comVal ||
+                                     FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ||
+                                     FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE == comVal ||
+                                     FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS == comVal ||
+                                     FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL == comVal)
                             {
                                 label5 = Visibility.Collapsed;
                                 name7 = Visibility.Collapsed;
-                                if (11 == comVal || 12 == comVal || 14 == comVal || 17 == comVal)
+                                if (FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL == comVal ||
+                                    FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT == comVal ||
+                                    FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ||
+                                    FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE == comVal)
                                 {
                                     res1 = Visibility.Visible;
                                 }
-                                if (11 == comVal || 12 == comVal || 14 == comVal || 17 == comVal || 20 == comVal)
+                                if (FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL == comVal ||
+                                    FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT == comVal ||
+                                    FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ||
+                                    FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE == comVal ||
+                                    FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL == comVal)
                                 {
                                     name5 = Visibility.Collapsed;
                                 }
                             }
-                            else if (15 == comVal)
+                            else if (FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS == comVal)
                             {
                                 label5 = Visibility.Collapsed;
                                 name5 = Visibility.Collapsed;
@@ -458,7 +499,7 @@ namespace VELRANOR
                                 label6 = Visibility.Collapsed;
                                 label9 = Visibility.Visible;
                             }
-                            else if (21 == comVal)
+                            else if (FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC == comVal)
                             {
                                 label3 = Visibility.Collapsed;
                                 label1 = Visibility.Collapsed;
@@ -542,29 +583,29 @@ namespace VELRANOR
             int anaType = -1;
             switch ((int)value)
             {
-                case 0: anaType = 0; break;
-                case 1: anaType = 1; break;
-                case 2: anaType = 2; break;
-                case 3: anaType = 3; break;
-                case 4: anaType = 4; break;
-                case 5: anaType = 5; break;
+                case FEConst.ANALYSIS_TYPE_STATIC: anaType = 0; break;
+                case FEConst.ANALYSIS_TYPE_NORMALMODES: anaType = 1; break;
+                case FEConst.ANALYSIS_TYPE_LINEARBUCKLING: anaType = 2; break;
+                case FEConst.ANALYSIS_TYPE_PRESTRESS_STATIC: anaType = 3; break;
+                case FEConst.ANALYSIS_TYPE_PRESTRESS_NORMALMODES: anaType = 4; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC: anaType = 5; break;
                 // Example: type 18 maps to position 6, and GetCurAnalysisType(6) gives 18 again.
-                case 18: anaType = (int)6; break;
-                case 8: anaType = 8; break;
-                case 7: anaType = 9; break;
-                case 19: anaType = 10; break;
-                case 13: anaType = 11; break;
-                case 12: anaType = 12; break;
-                case 11: anaType = 13; break;
-                case 14: anaType = 14; break;
-                case 20: anaType = 15; break;
-                case 16: anaType = 17;   break;
-                case 17: anaType = 18;   break;
-                case 6: anaType = 20; break;
-                case 9: anaType = 21; break;
-                case 10: anaType = 22; break;
-                case 15: anaType = 24; break;
-                case 21: anaType = 25; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING: anaType = 6; break;
+                case FEConst.ANALYSIS_TYPE_TRANSIENT_DIRECT: anaType = 8; break;
+                case FEConst.ANALYSIS_TYPE_TRANSIENT_MODAL: anaType = 9; break;
+                case FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS: anaType = 10; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT: anaType = 11; break;
+                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT: anaType = 12; break;
+                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL: anaType = 13; break;
+                case FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE: anaType = 14; break;
+                case FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL: anaType = 15; break;
+                case FEConst.ANALYSIS_TYPE_MULTI_AXIAL_FATIGUE: anaType = 17;   break;
+                case FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE: anaType = 18;   break;
+                case FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER: anaType = 20; break;
+                case FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER: anaType = 21; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER: anaType = 22; break;
+                case FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS: anaType = 24; break;
+                case FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC: anaType = 25; break;
                 default: anaType = -1;  break;
             }
 
