@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Windows.Resources;
-using VELRANOR;
 
 namespace VELRANOR;
 

@@ -13,7 +13,6 @@ using System.Windows.Input;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Resources;
-using VELRANOR;
 
 namespace VELRANOR;
 
@@ -296,12 +295,12 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
         m_strDecimalPlaces = "3";
         m_strFontType.Clear();
         m_strNumberFormatType.Clear();
-        string text = "Color Plot Option";
-        TranslationUtility.GetTranslatedText2("PropertyPageText", "PlotOptionDlg", "Caption", ref text);
-        base.Title = text;
-        string text2 = "Check this box to set custom font (else uses default Inventor font)";
-        TranslationUtility.GetTranslatedText2("PropertyPageText", "PlotOptionDlg", "ToolTipCustomFont", ref text2);
-        chkbxCustomFont.ToolTip = text2;
+        string title = "Color Plot Option";
+        TranslationUtility.GetTranslatedText2("PropertyPageText", "PlotOptionDlg", "Caption", ref title);
+        base.Title = title;
+        string customFontToolTip = "Check this box to set custom font (else uses default Inventor font)";
+        TranslationUtility.GetTranslatedText2("PropertyPageText", "PlotOptionDlg", "ToolTipCustomFont", ref customFontToolTip);
+        chkbxCustomFont.ToolTip = customFontToolTip;
     }
 
     public event PropertyChangedEventHandler PropertyChanged;
@@ -345,11 +344,8 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
                 iValue = m_iSelNumberFormatIndex;
                 break;
             case 162:
-            {
-                bool? isChecked = chkbxCustomFont.IsChecked;
-                iValue = ((isChecked == false) ? 0 : 1);
+                iValue = ((chkbxCustomFont.IsChecked == false) ? 0 : 1);
                 break;
-            }
         }
 
         return true;
@@ -437,33 +433,33 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
         {
             case 146:
                 m_strRenderingType.Clear();
-                for (int j = 0; j < nCount; j++)
+                for (int i = 0; i < nCount; i++)
                 {
-                    m_strRenderingType.Add(szStr[j]);
+                    m_strRenderingType.Add(szStr[i]);
                 }
 
                 break;
             case 156:
                 m_strPositionType.Clear();
-                for (int k = 0; k < nCount; k++)
+                for (int i = 0; i < nCount; i++)
                 {
-                    m_strPositionType.Add(szStr[k]);
+                    m_strPositionType.Add(szStr[i]);
                 }
 
                 break;
             case 154:
                 m_strFontSizeType.Clear();
-                for (int l = 0; l < nCount; l++)
+                for (int i = 0; i < nCount; i++)
                 {
-                    m_strFontSizeType.Add(szStr[l]);
+                    m_strFontSizeType.Add(szStr[i]);
                 }
 
                 break;
             case 160:
                 m_strNumberFormatType.Clear();
-                for (int m = 0; m < nCount; m++)
+                for (int i = 0; i < nCount; i++)
                 {
-                    m_strNumberFormatType.Add(szStr[m]);
+                    m_strNumberFormatType.Add(szStr[i]);
                 }
 
                 break;
@@ -496,8 +492,7 @@ public class PlotOptionDialog : NEWindow, INotifyPropertyChanged, IComponentConn
                     szStr = "Arial";
                 }
 
-                string item = szStr;
-                m_iSelFontIndex = m_strFontType.IndexOf(item);
+                m_iSelFontIndex = m_strFontType.IndexOf(szStr);
                 if (-1 == m_iSelFontIndex)
                 {
                     m_iSelFontIndex = 0;
