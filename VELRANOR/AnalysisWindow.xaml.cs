@@ -264,7 +264,7 @@ namespace VELRANOR
 
         }        
 
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void Button_Click_Output(object sender, RoutedEventArgs e)
         {
             // The current nodal and elemental settings are passed into the dialog. They are
             // written back only on OK, so Cancel leaves INT unchanged.
@@ -580,36 +580,36 @@ namespace VELRANOR
             // This reverses GetCurAnalysisType and turns a type code back into a combobox
             // position. Where two positions share a type, only the first is returned (type 8 gives
             // position 8, type 6 gives 20 rather than 19), so a round trip can move the selection.
-            int anaType = -1;
+            int iComboboxSelectionIdx = -1;
             switch ((int)value)
             {
-                case FEConst.ANALYSIS_TYPE_STATIC: anaType = 0; break;
-                case FEConst.ANALYSIS_TYPE_NORMALMODES: anaType = 1; break;
-                case FEConst.ANALYSIS_TYPE_LINEARBUCKLING: anaType = 2; break;
-                case FEConst.ANALYSIS_TYPE_PRESTRESS_STATIC: anaType = 3; break;
-                case FEConst.ANALYSIS_TYPE_PRESTRESS_NORMALMODES: anaType = 4; break;
-                case FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC: anaType = 5; break;
+                case FEConst.ANALYSIS_TYPE_STATIC: iComboboxSelectionIdx = 0; break;
+                case FEConst.ANALYSIS_TYPE_NORMALMODES: iComboboxSelectionIdx = 1; break;
+                case FEConst.ANALYSIS_TYPE_LINEARBUCKLING: iComboboxSelectionIdx = 2; break;
+                case FEConst.ANALYSIS_TYPE_PRESTRESS_STATIC: iComboboxSelectionIdx = 3; break;
+                case FEConst.ANALYSIS_TYPE_PRESTRESS_NORMALMODES: iComboboxSelectionIdx = 4; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC: iComboboxSelectionIdx = 5; break;
                 // Example: type 18 maps to position 6, and GetCurAnalysisType(6) gives 18 again.
-                case FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING: anaType = 6; break;
-                case FEConst.ANALYSIS_TYPE_TRANSIENT_DIRECT: anaType = 8; break;
-                case FEConst.ANALYSIS_TYPE_TRANSIENT_MODAL: anaType = 9; break;
-                case FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS: anaType = 10; break;
-                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT: anaType = 11; break;
-                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT: anaType = 12; break;
-                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL: anaType = 13; break;
-                case FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE: anaType = 14; break;
-                case FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL: anaType = 15; break;
-                case FEConst.ANALYSIS_TYPE_MULTI_AXIAL_FATIGUE: anaType = 17;   break;
-                case FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE: anaType = 18;   break;
-                case FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER: anaType = 20; break;
-                case FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER: anaType = 21; break;
-                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER: anaType = 22; break;
-                case FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS: anaType = 24; break;
-                case FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC: anaType = 25; break;
-                default: anaType = -1;  break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING: iComboboxSelectionIdx = 6; break;
+                case FEConst.ANALYSIS_TYPE_TRANSIENT_DIRECT: iComboboxSelectionIdx = 8; break;
+                case FEConst.ANALYSIS_TYPE_TRANSIENT_MODAL: iComboboxSelectionIdx = 9; break;
+                case FEConst.ANALYSIS_TYPE_IMPACT_ANALYSIS: iComboboxSelectionIdx = 10; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT: iComboboxSelectionIdx = 11; break;
+                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT: iComboboxSelectionIdx = 12; break;
+                case FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL: iComboboxSelectionIdx = 13; break;
+                case FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE: iComboboxSelectionIdx = 14; break;
+                case FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL: iComboboxSelectionIdx = 15; break;
+                case FEConst.ANALYSIS_TYPE_MULTI_AXIAL_FATIGUE: iComboboxSelectionIdx = 17;   break;
+                case FEConst.ANALYSIS_TYPE_VIBRATION_FATIGUE: iComboboxSelectionIdx = 18;   break;
+                case FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER: iComboboxSelectionIdx = 20; break;
+                case FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER: iComboboxSelectionIdx = 21; break;
+                case FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER: iComboboxSelectionIdx = 22; break;
+                case FEConst.ANALYSIS_TYPE_EXPLICIT_DYNAMICS: iComboboxSelectionIdx = 24; break;
+                case FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC: iComboboxSelectionIdx = 25; break;
+                default: iComboboxSelectionIdx = -1;  break;
             }
 
-            return anaType;
+            return iComboboxSelectionIdx;
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

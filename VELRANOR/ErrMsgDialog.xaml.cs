@@ -29,7 +29,7 @@ namespace VELRANOR
         /// </summary>
         private bool m_bIsMessageCached;
         private string m_sNoBtnName;
-        private string m_sDeatilsBtnName;
+        private string m_sDetailsBtnName;
         public ErrMsgDialog()
         {
             InitializeComponent();
@@ -73,11 +73,11 @@ namespace VELRANOR
 
                 // "<<" marks the expanded state and ">>" the collapsed one, always added to the
                 // localized name received with CID_BTN_NAMES.
-                Details_Btn.Content = m_sDeatilsBtnName +" <<";
+                Details_Btn.Content = m_sDetailsBtnName +" <<";
             }
             else
             {
-                Details_Btn.Content = m_sDeatilsBtnName + " >>";
+                Details_Btn.Content = m_sDetailsBtnName + " >>";
                 Details_Grid.Visibility = Visibility.Collapsed;
                 Detail_Panel.Visibility = Visibility.Collapsed;
                 Panel_Separator.Visibility = Visibility.Collapsed;
@@ -104,15 +104,15 @@ namespace VELRANOR
                     {
                         // Rows alternate WhiteSmoke and LightGray, starting with WhiteSmoke; the
                         // White initial value is always overwritten.
-                        SolidColorBrush lrush = Brushes.White;
+                        SolidColorBrush brush = Brushes.White;
                         if (!bWhite)
                         {
-                            lrush = Brushes.LightGray;
+                            brush = Brushes.LightGray;
                         }else
                         {
-                            lrush = Brushes.WhiteSmoke;
+                            brush = Brushes.WhiteSmoke;
                         }
-                        detailMsg.Add(new DetailMessage() { Id = nId, ErrMsg = pAszrray[nId], ErrImage = src, BkgClr = lrush });
+                        detailMsg.Add(new DetailMessage() { Id = nId, ErrMsg = pAszrray[nId], ErrImage = src, BkgClr = brush });
                         bWhite = !bWhite;
                     }
                     Details_Grid.ItemsSource = detailMsg;
@@ -122,8 +122,8 @@ namespace VELRANOR
                     Close_btn.Content = pAszrray[0];
                     Yes_Btn.Content = pAszrray[1];
                     m_sNoBtnName = pAszrray[2];
-                    m_sDeatilsBtnName = pAszrray[3];
-                    Details_Btn.Content = m_sDeatilsBtnName + " >>";
+                    m_sDetailsBtnName = pAszrray[3];
+                    Details_Btn.Content = m_sDetailsBtnName + " >>";
                     label.Content = pAszrray[4];
                     break;
 

@@ -41,13 +41,13 @@ public class MeshModel : NEWindow, IComponentConnector
         InitializeComponent();
     }
 
-    private void button1_Click(object sender, RoutedEventArgs e)
+    private void buttonOK_Click(object sender, RoutedEventArgs e)
     {
         Fire_OnCommand((int)CommandAction.CMD_OK, m_objIn, ref m_objOut);
         Close();
     }
 
-    private void button2_Click(object sender, RoutedEventArgs e)
+    private void buttonCancel_Click(object sender, RoutedEventArgs e)
     {
         Fire_OnCommand((int)CommandAction.CMD_CANCEL, m_objIn, ref m_objOut);
         Close();
@@ -151,11 +151,11 @@ public class MeshModel : NEWindow, IComponentConnector
                 break;
             case 2:
                 buttonOK = (Button)target;
-                buttonOK.Click += button1_Click;
+                buttonOK.Click += buttonOK_Click;
                 break;
             case 3:
                 buttonCancel = (Button)target;
-                buttonCancel.Click += button2_Click;
+                buttonCancel.Click += buttonCancel_Click;
                 break;
             case 4:
                 textBoxElemSize = (TextBox)target;

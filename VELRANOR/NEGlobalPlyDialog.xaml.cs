@@ -49,8 +49,8 @@ namespace VELRANOR
                             // duplicate; m_objOut is preset to -1, which counts as valid if the
                             // host leaves it untouched.
                             Fire_OnCommand((int)CID.CID_INTLIST_ADD_ID, m_objIn, ref m_objOut);
-                            int idNotValid = (int)m_objOut;
-                            UpdateError(eDT, eCID, "Duplicate ID.", (idNotValid == 0));
+                            int idValid = (int)m_objOut;
+                            UpdateError(eDT, eCID, "Duplicate ID.", (idValid == 0));
                         }
                         break;
                     case CID.CID_CMBO_MATERIALS:

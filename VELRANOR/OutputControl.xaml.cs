@@ -103,13 +103,13 @@ namespace VELRANOR
         /// <summary>
         /// Callers read OK after the dialog closes; it stays false unless this button was pressed.
         /// </summary>
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void OK_Click(object sender, RoutedEventArgs e)
         {
             OK = true;
             Close();
         }
 
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void Cancel_Click(object sender, RoutedEventArgs e)
         {
             OK = false;
             Close();

@@ -45,12 +45,12 @@ namespace VELRANOR
                 using RegistryKey rkDebugSettings = Registry.CurrentUser.OpenSubKey(FEConst.SZ_REG_PATH_DEBUG_SETTINGS);
                 if (rkDebugSettings != null)
                 {
-                    object setttingvalue = rkDebugSettings.GetValue("Staging Environment");
-                    if (setttingvalue != null)
+                    object settingValue = rkDebugSettings.GetValue("Staging Environment");
+                    if (settingValue != null)
                     {
                         // Only the value 1 turns on the missing-translation dialog. A non-numeric
                         // value throws here and is caught below, leaving 0.
-                        _iStagingEnvironment = Convert.ToInt32(setttingvalue);
+                        _iStagingEnvironment = Convert.ToInt32(settingValue);
                     }
                 }
             }
