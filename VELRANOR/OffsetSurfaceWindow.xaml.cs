@@ -9,7 +9,7 @@ using System.Windows.Input;
 namespace VELRANOR
 {
     /// <summary>
-    /// OffsetSurfaceWindow.xaml에 대한 상호 작용 논리
+    /// Interaction logic for OffsetSurfaceWindow.xaml
     /// </summary>
     public partial class OffsetSurfaceWindow : NEWindow
     {
