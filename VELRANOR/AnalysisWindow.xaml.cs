@@ -139,10 +139,8 @@ namespace VELRANOR
                 return;
             }
                         
-            // TryGetValue has already filled anaIdType; reading it again gives the same value.
             // INT holds the type code that AnalysisConverter.ConvertBack made of the position.
-            anaIdType = INT[CID.Analysis_Type.ToString()];
-            // These five type codes (6, 9, 10, 15, 21) are the ones whose cyclic symmetry controls
+            // These five type codes are the ones whose cyclic symmetry controls
             // ControlsVisibilityConverter collapses. A hidden field must never be flagged, so the
             // error is cleared here. Keep this list the same as the
             // Analysis_CyclicSymmetry_Pos_Comb case.
@@ -166,8 +164,7 @@ namespace VELRANOR
                     if (!INT.TryGetValue(CID.Analysis_Symmetry_Order_String.ToString(), out int iOrder) ||
                         iOrder < 0)
                     {
-                        // string.IsNullOrEmpty("") is always true, so this reports the error.
-                        isError = string.IsNullOrEmpty("");
+                        isError = true;
                         UpdateError(DT.STR, CID.Analysis_CyclicSymmetry_Enable, "Cannot be empty", isError);
                     }
                     else
@@ -191,7 +188,6 @@ namespace VELRANOR
             {
                 return;
             }
-            iAnaType = INT[CID.Analysis_Type.ToString()];
             // Only type 5 has the mold flow material path; it is the one type that shows the mold
             // flow label. For every other type isError stays false and the call below clears the
             // flag.
@@ -357,19 +353,19 @@ namespace VELRANOR
             {
                 optiPremAcceVis = Visibility.Visible;
             }
-            switch ((int)cidKey)
+            switch (cidKey)
             {
-                case (int)CID.Analysis_Sub_DLFL: return optiPremAcceVis; 
-                case (int)CID.Analysis_Sub_ACDB: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_nBk_C: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_nBk_G: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_nBk_R: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_DLFL_B2: return optiPremAcceVis;
-                case (int)CID.Analysis_Sub_DelGrp: return (FEConst.ANALYSIS_TYPE_LINEARBUCKLING == comVal ||
+                case CID.Analysis_Sub_DLFL: return optiPremAcceVis; 
+                case CID.Analysis_Sub_ACDB: return optiPremAcceVis;
+                case CID.Analysis_Sub_nBk_C: return optiPremAcceVis;
+                case CID.Analysis_Sub_nBk_G: return optiPremAcceVis;
+                case CID.Analysis_Sub_nBk_R: return optiPremAcceVis;
+                case CID.Analysis_Sub_DLFL_B2: return optiPremAcceVis;
+                case CID.Analysis_Sub_DelGrp: return (FEConst.ANALYSIS_TYPE_LINEARBUCKLING == comVal ||
                                                            FEConst.ANALYSIS_TYPE_NONLINEAR_BUCKLING == comVal) ? Visibility.Visible : Visibility.Collapsed;
-                case (int)CID.Analysis_Type_Description:
+                case CID.Analysis_Type_Description:
                     return FEConst.ANALYSIS_TYPE_SHOCK_OR_RESPONSE_SPECTRUM_MODAL == comVal ? Visibility.Visible : Visibility.Collapsed;
-                case (int)CID.Analysis_CyclicSymmetry_Pos_Comb:
+                case CID.Analysis_CyclicSymmetry_Pos_Comb:
                     if (FEConst.ANALYSIS_TYPE_LINEAR_HEAT_TRANSFER == comVal ||
                         FEConst.ANALYSIS_TYPE_NON_LINEAR_HEAT_TRANSFER == comVal ||
                         FEConst.ANALYSIS_TYPE_NONLINEAR_TRANSIENT_HEAT_TRANSFER == comVal ||
@@ -378,11 +374,11 @@ namespace VELRANOR
                         return Visibility.Collapsed;
                     else
                         return Visibility.Visible;
-                case (int)CID.Analysis_Subcase_None_Declaration:
+                case CID.Analysis_Subcase_None_Declaration:
                     return FEConst.ANALYSIS_TYPE_EXPLICIT_QUASI_STATIC == comVal ? Visibility.Visible : Visibility.Collapsed;
-                case (int)CID.Analysis_ModalFreq_Line: 
+                case CID.Analysis_ModalFreq_Line: 
                     return FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ? Visibility.Visible : Visibility.Collapsed;
-                case (int)CID.Analysis_TD_Specfields:
+                case CID.Analysis_TD_Specfields:
                     if (FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_DIRECT == comVal ||
                         FEConst.ANALYSIS_TYPE_FREQUENCY_RESPONSE_MODAL == comVal ||
                         FEConst.ANALYSIS_TYPE_RANDOM_RESPONSE == comVal ||
@@ -390,7 +386,7 @@ namespace VELRANOR
                         return Visibility.Visible;
                     else
                         return Visibility.Collapsed;
-                case (int)CID.Analysis_MoldFlow_Enable_Label:
+                case CID.Analysis_MoldFlow_Enable_Label:
                     if (FEConst.ANALYSIS_TYPE_NONLINEAR_STATIC == comVal)
                         return Visibility.Visible;
                     else
@@ -405,10 +401,10 @@ namespace VELRANOR
                     {
                         optiPremAcceVis = Visibility.Visible;
                     }
-                    switch ((int)cidKey)
+                    switch (cidKey)
                     {
-                        case (int)CID.Analysis_SMF_Line_DirectionO: return optiPremAcceVis;
-                        case (int)CID.Analysis_SMF_Line_DirectionX: return optiPremAcceVis;
+                        case CID.Analysis_SMF_Line_DirectionO: return optiPremAcceVis;
+                        case CID.Analysis_SMF_Line_DirectionX: return optiPremAcceVis;
                         default:
                             // The defaults apply to every type code not listed below, -1 included:
                             // everything visible except res1 and label9.
@@ -512,50 +508,50 @@ namespace VELRANOR
                                 label9 = Visibility.Visible;
                             }
 
-                            switch ((int)cidKey)
+                            switch (cidKey)
                             {
-                                case (int)CID.Analysis_SMF_Name1:
+                                case CID.Analysis_SMF_Name1:
                                     return name1;
-                                case (int)CID.Analysis_SMF_Label1:
+                                case CID.Analysis_SMF_Label1:
                                     return label1;
-                                case (int)CID.Analysis_SMF_Label3:
+                                case CID.Analysis_SMF_Label3:
                                     return label3;
-                                case (int)CID.Analysis_SMF_Name3:
+                                case CID.Analysis_SMF_Name3:
                                     return name3;
-                                case (int)CID.Analysis_SMF_Label4:
+                                case CID.Analysis_SMF_Label4:
                                     return label4;
-                                case (int)CID.Analysis_SMF_Name4:
+                                case CID.Analysis_SMF_Name4:
                                     return name4;
-                                case (int)CID.Analysis_SMF_Name5:
+                                case CID.Analysis_SMF_Name5:
                                     return name5;
-                                case (int)CID.Analysis_SMF_Label5:
+                                case CID.Analysis_SMF_Label5:
                                     return label5;
-                                case (int)CID.Analysis_SMF_Label6:
+                                case CID.Analysis_SMF_Label6:
                                     return label6;
-                                case (int)CID.Analysis_SMF_Label7:
+                                case CID.Analysis_SMF_Label7:
                                     return label7;
-                                case (int)CID.Analysis_SMF_Name7:
+                                case CID.Analysis_SMF_Name7:
                                     return name7;
-                                case (int)CID.Analysis_SMF_Unit5:
+                                case CID.Analysis_SMF_Unit5:
                                     return label5;
                                 // Spec type and spec fields share res1, so both are shown only for
                                 // types 11, 12, 14 and 17.
-                                case (int)CID.Analysis_SpecType:
+                                case CID.Analysis_SpecType:
                                     return res1;
-                                case (int)CID.Analysis_SpecFields:
+                                case CID.Analysis_SpecFields:
                                     return res1;
-                                case (int)CID.Analysis_SMF_Name8:
+                                case CID.Analysis_SMF_Name8:
                                     return name8;
-                                case (int)CID.Analysis_SMF_Label8:
+                                case CID.Analysis_SMF_Label8:
                                     return name8;
-                                case (int)CID.Analysis_SMF_Unit9:
+                                case CID.Analysis_SMF_Unit9:
                                     return label5;
                                 // SMF_Specfields is always visible, and any other key not matched
                                 // here gets the direction-field visibility from above.
-                                case (int)CID.Analysis_SMF_Specfields:
+                                case CID.Analysis_SMF_Specfields:
                                     optiPremAcceVis = Visibility.Visible;
                                     break;
-                                case (int)CID.Analysis_SMF_Label9:
+                                case CID.Analysis_SMF_Label9:
                                     optiPremAcceVis = label9;
                                     break;
                             }
