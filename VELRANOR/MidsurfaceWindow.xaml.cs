@@ -47,8 +47,7 @@ namespace VELRANOR
             shellSelectionBox._Focus = true;
             object obj = null;
             // The host is told how many selection boxes the window has, here one.
-            object count = m_SelboxList.Count();
-            Fire_OnCommand((int)CID.CID_SET_SELECTION, count, ref obj);
+            Fire_OnCommand((int)CID.CID_SET_SELECTION, m_SelboxList.Count(), ref obj);
         }
 
 

@@ -57,7 +57,6 @@ namespace VELRANOR
             // The bar is finished off before the window is dismissed.
             pm.SmoothTransition();
             pm.EndWaiting();
-            return;
         }
 
         /// <summary>

@@ -112,8 +112,7 @@ namespace VELRANOR {
                 if (pWnd.m_SelboxList.ElementAt(i) == this)
                 {
                     object iPar = iSelFilter;
-                    object iSbID = i;
-                    pWnd.Fire_OnCommand((int)CommandAction.CMD_SET_SEL_FILTER, iSbID, ref iPar);
+                    pWnd.Fire_OnCommand((int)CommandAction.CMD_SET_SEL_FILTER, i, ref iPar);
                     break;
                 }
             }
@@ -172,13 +171,12 @@ namespace VELRANOR {
             {
                if (pWnd.m_SelboxList[i] == this)
                 {
-                    object iOpt = i;
                     for (int j = 0; j < _entities.Count(); j++)
                     {
                        ndxs.Add(j);
                     }
                     object iEnts = ndxs.ToArray();
-                    pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, iOpt, ref iEnts);
+                    pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, i, ref iEnts);
                    
                 }
             }
@@ -211,7 +209,6 @@ namespace VELRANOR {
                
                if (pWnd.m_SelboxList[i] == this)
                {
-                   object iOpt = i;
                    // These are positions before removal. With entities 1 and 3 of 5 selected, the
                    // host gets {1,3}.
                    for (int j = 0; j < _entities.Count(); j++)
@@ -222,7 +219,7 @@ namespace VELRANOR {
                        }
                    }
                    object iEnts = ndxs.ToArray();
-                   pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, iOpt, ref iEnts);
+                   pWnd.Fire_OnCommand((int)CommandAction.CMD_DESELECT_ENTITIES, i, ref iEnts);
 
                }
            }
